@@ -1,0 +1,9 @@
+namespace Dortavel.Models.Errors
+{
+    public enum MissingPageTypes
+    {
+        Page,
+        Event,
+        Organization
+    }
+}

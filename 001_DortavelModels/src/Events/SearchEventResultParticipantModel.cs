@@ -1,0 +1,6 @@
+namespace Dortavel.Models.Events
+{
+    public class SearchEventResultParticipantModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dortavel.Models.Events
+{
+    public enum SoldStatus
+    {
+        Available,
+        Limited,
+        SoldOut
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dortavel.Models.Forms
+{
+    public class FormInputOption
+    {
+    }
+}

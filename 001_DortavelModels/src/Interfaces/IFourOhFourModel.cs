@@ -1,0 +1,6 @@
+namespace Dortavel.Interfaces
+{
+    public interface IFourOhFourModel
+    {
+    }
+}
