@@ -13,7 +13,7 @@ namespace EvriRio.RealTimeFeed
         private string _url {
 
             get {
-                    return "https://api.feedhost.example";
+                    return Environment.GetEnvironmentVariable("EVRIRIO_FEED_URL") ?? "https://api.feedhost.example";
             }
         }
 
