@@ -50,10 +50,11 @@ namespace Camera
                     return;
                 }
 
-                string name = request.QueryString["set"] ?? request.QueryString["get"];
+                string set = request.QueryString["set"];
+                string name = set ?? request.QueryString["get"];
                 if (request.Url.AbsolutePath != "/param.cgi" || name == null)
                     response.StatusCode = 404;
-                else if (request.QueryString["set"] != null && request.Headers["Authorization"] != "Basic " + credentials)
+                else if (set != null && request.Headers["Authorization"] != "Basic " + credentials)
                 {
                     response.StatusCode = 401;
                     response.AddHeader("WWW-Authenticate", "Basic realm=\"Camera\"");
@@ -62,7 +63,7 @@ namespace Camera
                 {
                     lock (parameters)
                     {
-                        if (request.QueryString["set"] != null)
+                        if (set != null)
                             parameters[name] = request.QueryString["value"];
                         if (parameters.ContainsKey(name))
                             Write(response, name + "=" + parameters[name]);
