@@ -24,7 +24,7 @@ namespace ObleNex.Tests
             listener.Stop();
             Url = "http://127.0.0.1:" + port + "/";
             new Thread(() => Camera.Program.Main(new[] { port, "admin", "secret" })) { IsBackground = true }.Start();
-            Assert.True(Until(() => new NetStreamUserControl().ExecuteGetCommand(Url + "param.cgi?get=contrast", null, null) != null));
+            Assert.True(Until(() => new NetStreamUserControl().ExecuteGetCommand(Url + "param.cgi?get=contrast", "admin", "secret") != null));
         }
 
         public static bool Until(Func<bool> condition)
@@ -73,16 +73,16 @@ namespace ObleNex.Tests
         }
 
         [Fact]
-        public void SetCommandNeedsTheCamerasUserAndPassword()
+        public void CommandsSendTheCamerasUserAndPassword()
         {
             var control = new NetStreamUserControl();
             string get = camera + "param.cgi?get=brightness", set = camera + "param.cgi?set=brightness&value=70";
 
-            Assert.Equal("brightness=50", control.ExecuteGetCommand(get, null, null));
+            Assert.Equal("brightness=50", control.ExecuteGetCommand(get, "admin", "secret"));
             Assert.Null(control.ExecuteSetCommand(set, "admin", "wrong"));
-            Assert.Equal("brightness=50", control.ExecuteGetCommand(get, null, null));
+            Assert.Equal("brightness=50", control.ExecuteGetCommand(get, "admin", "secret"));
             Assert.Equal("brightness=70", control.ExecuteSetCommand(set, "admin", "secret"));
-            Assert.Equal("brightness=70", control.ExecuteGetCommand(get, null, null));
+            Assert.Equal("brightness=70", control.ExecuteGetCommand(get, "admin", "secret"));
         }
 
         [Fact]

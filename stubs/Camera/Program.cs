@@ -2,8 +2,9 @@
 //   GET /video.mjpg                         an endless MJPEG stream of frames that it draws, each
 //                                           with its number
 //   GET /param.cgi?get=NAME                 answers NAME=VALUE
-//   GET /param.cgi?set=NAME&value=VALUE     changes it, only with HTTP Basic authentication as the
-//                                           user and password that it was started with (else 401)
+//   GET /param.cgi?set=NAME&value=VALUE     changes it
+// Both commands need HTTP Basic authentication as the user and password that it was started with
+// (else 401).
 // Run: mono Camera.exe PORT USER PASSWORD
 using System;
 using System.Collections.Generic;
@@ -54,7 +55,7 @@ namespace Camera
                 string name = set ?? request.QueryString["get"];
                 if (request.Url.AbsolutePath != "/param.cgi" || name == null)
                     response.StatusCode = 404;
-                else if (set != null && request.Headers["Authorization"] != "Basic " + credentials)
+                else if (request.Headers["Authorization"] != "Basic " + credentials)
                 {
                     response.StatusCode = 401;
                     response.AddHeader("WWW-Authenticate", "Basic realm=\"Camera\"");

@@ -64,9 +64,9 @@ namespace ObleNex.NetStream
             streamRequest?.Abort();
         }
 
-        public string ExecuteGetCommand(string url)
+        public string ExecuteGetCommand(string url, string username, string password)
         {
-            return ExecuteCommand(url, null);
+            return ExecuteCommand(url, new NetworkCredential(username, password));
         }
 
         public string ExecuteSetCommand(string url, string username, string password)

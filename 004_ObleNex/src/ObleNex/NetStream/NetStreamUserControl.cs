@@ -94,7 +94,7 @@ namespace ObleNex.NetStream
 
         public string ExecuteGetCommand(string commandURL, string username, string password)
         {
-            return imageViewer.ExecuteGetCommand(commandURL);
+            return imageViewer.ExecuteGetCommand(commandURL, username, password);
         }
 
         public string ExecuteSetCommand(string commandURL, string username, string password)
