@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace EvriRio.RealTimeFeed.Example
 {
@@ -18,8 +19,10 @@ namespace EvriRio.RealTimeFeed.Example
 
             var chipReads = new ChipReads();
             var readerInfo = new ReaderInfo();
-            chipReads.Start(args[0], args[1], read => Console.WriteLine("read: " + read));
-            readerInfo.Start(args[0], args[1], info => Console.WriteLine("reader: " + info));
+            Task.WhenAll(chipReads.Start(args[0], args[1], read => Console.WriteLine("read: " + read)),
+                readerInfo.Start(args[0], args[1], info => Console.WriteLine("reader: " + info)))
+                .ContinueWith(feed => Console.WriteLine("feed failed: " + feed.Exception.InnerException.Message),
+                    TaskContinuationOptions.OnlyOnFaulted);
             Console.WriteLine("Listening to {0}-{1}; press Enter to stop.", args[0], args[1]);
 
             Console.ReadLine();

@@ -19,12 +19,7 @@ namespace EvriRio.RealTimeFeed
 
 
         private HubConnection _hubConnection { get; set; }
-        private CancellationTokenSource _cts {
-            get
-            {
-                return new CancellationTokenSource();
-            }
-        }
+        private CancellationTokenSource _cts { get; set; } = new CancellationTokenSource();
         private bool _cancelled = false;
         public ChipReads()
         {
@@ -32,13 +27,23 @@ namespace EvriRio.RealTimeFeed
 
         /// <summary>
         /// Control returns to the caller at the first await. The connection stays open until Stop
-        /// sets the flag, and is disposed within about 250 ms after that.
+        /// sets the flag or the host closes it, and is disposed within about 250 ms after that. The
+        /// returned task fails, with the connection disposed, when connecting or joining fails.
         /// </summary>
-        public async void Start(string orgId, string eventId, Action<string> readAction)
+        public async Task Start(string orgId, string eventId, Action<string> readAction)
         {
             _hubConnection = new HubConnectionBuilder().WithUrl(_url + "/chipreads").Build();
             _cancelled = false;
-            await _hubConnection.StartAsync();
+            _cts = new CancellationTokenSource();
+            try
+            {
+                await _hubConnection.StartAsync();
+            }
+            catch (Exception)
+            {
+                await _hubConnection.DisposeAsync();
+                throw;
+            }
             _hubConnection.Closed += async (e) =>
             {
                 _cts.Cancel();
@@ -61,9 +66,10 @@ namespace EvriRio.RealTimeFeed
             }
             catch (Exception)
             {
+                await _hubConnection.DisposeAsync();
+                throw;
             }
-            // If joining fails, this still waits for Stop.
-            while (!_cancelled)
+            while (!_cancelled && !_cts.IsCancellationRequested)
             {
                 await Task.Delay(250);
             }

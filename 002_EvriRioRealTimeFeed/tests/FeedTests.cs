@@ -63,11 +63,11 @@ namespace EvriRio.RealTimeFeed.Tests
             return ForwardsItsGroupUntilStopped("readerinfo", readerInfo.Start, readerInfo.Stop);
         }
 
-        private async Task ForwardsItsGroupUntilStopped(string hub, Action<string, string, Action<string>> start, Action stop)
+        private async Task ForwardsItsGroupUntilStopped(string hub, Func<string, string, Action<string>, Task> start, Action stop)
         {
             await Until(() => host.Post(hub, "none", ""));
             var got = new ConcurrentQueue<string>();
-            start("12", "7", got.Enqueue);
+            Task started = start("12", "7", got.Enqueue);
             // Start returns before the group is joined: post a probe until one comes through.
             await Until(async () => await host.Post(hub, "12-7", "probe") && await Until(() => Task.FromResult(!got.IsEmpty), 300));
 
@@ -81,6 +81,22 @@ namespace EvriRio.RealTimeFeed.Tests
             await host.Post(hub, "12-7", "after stop");
             await Task.Delay(500);
             Assert.DoesNotContain("after stop", got);
+            Assert.True(await Until(() => Task.FromResult(started.IsCompletedSuccessfully)));
+        }
+
+        [Fact]
+        public async Task StartFailsWhenTheHostCannotBeReached()
+        {
+            Environment.SetEnvironmentVariable("EVRIRIO_FEED_URL", "http://127.0.0.1:1");
+            try
+            {
+                await Assert.ThrowsAsync<HttpRequestException>(() => new ChipReads().Start("12", "7", read => { }));
+                await Assert.ThrowsAsync<HttpRequestException>(() => new ReaderInfo().Start("12", "7", info => { }));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EVRIRIO_FEED_URL", host.Url);
+            }
         }
 
         private static async Task<bool> Until(Func<Task<bool>> condition, int milliseconds = 15000)

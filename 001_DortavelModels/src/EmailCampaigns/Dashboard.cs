@@ -136,12 +136,15 @@ namespace Dortavel.Models.EmailCampaigns {
         /// <summary>
         /// Once the current batch's upper bound passes TotalContacts, this reports 100. For
         /// example, 2001 of 2500 sent gives batch 3, and 3000 &gt; 2500. Otherwise 1000 of 2500
-        /// gives 40. When both counts are 0 the division is 0/0, which returns NaN.
+        /// gives 40. When both counts are 0 nothing is divided, and this reports 0.
         /// </summary>
         public double PercentComplete {
             get {
                 if (CurrentBatch * EMAIL_BATCH_SIZE > TotalContacts) {                    
                     return 100.0;
+                }
+                else if (TotalContacts == 0) {
+                    return 0.0;
                 }
                 else return ((double)TotalSent / (double)TotalContacts) * 100.0;
             }
