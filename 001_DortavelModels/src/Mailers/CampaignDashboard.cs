@@ -44,13 +44,13 @@ namespace Dortavel.Models.Mailers
     {
       get
       {
-        int x = TotalContacts / EMAIL_BATCH_SIZE;
+        int batch = TotalContacts / EMAIL_BATCH_SIZE;
         if (TotalContacts % EMAIL_BATCH_SIZE > 0)
         {
-          x++;
+          batch++;
         }
 
-        return x;
+        return batch;
       }
     }
     /// <summary>
