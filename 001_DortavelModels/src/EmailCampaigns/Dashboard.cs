@@ -146,7 +146,7 @@ namespace Dortavel.Models.EmailCampaigns {
                 else if (TotalContacts == 0) {
                     return 0.0;
                 }
-                else return ((double)TotalSent / (double)TotalContacts) * 100.0;
+                else return ((double)TotalSent / TotalContacts) * 100.0;
             }
         }
     }

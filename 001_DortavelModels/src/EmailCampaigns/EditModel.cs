@@ -135,14 +135,14 @@ namespace Dortavel.Models.EmailCampaigns {
         }
 
         /// <summary>
-        /// Returns 0 instead of dividing when nothing was sent. The double casts are required:
+        /// Returns 0 instead of dividing when nothing was sent. The cast to double is required:
         /// integer division would truncate 250 / 1000 to 0, whereas here the result is 25.0.
         /// </summary>
         public double OpenPercentage{
             get{
                 double percentage = 0.0;
                 if (TotalSentCount > 0) {
-                    percentage = ((double)TotalOpenCount / (double)TotalSentCount) * 100.0;
+                    percentage = ((double)TotalOpenCount / TotalSentCount) * 100.0;
                 }
 
                 return percentage;
@@ -157,7 +157,7 @@ namespace Dortavel.Models.EmailCampaigns {
             get {
                 double percentage = 0.0;
                 if (TotalSentCount > 0) {
-                    percentage = ((double)TotalClickCount / (double)TotalSentCount) * 100.0;
+                    percentage = ((double)TotalClickCount / TotalSentCount) * 100.0;
                 }
 
                 return percentage;
@@ -172,7 +172,7 @@ namespace Dortavel.Models.EmailCampaigns {
             get {
                 double percentage = 0.0;
                 if (TotalSentCount > 0) {
-                    percentage = ((double)TotalFailedCount / (double)TotalSentCount) * 100.0;
+                    percentage = ((double)TotalFailedCount / TotalSentCount) * 100.0;
                 }
 
                 return percentage;
@@ -186,7 +186,7 @@ namespace Dortavel.Models.EmailCampaigns {
             get {
                 double percentage = 0.0;
                 if (TotalSentCount > 0) {
-                    percentage = ((double)TotalUnsubscribedCount / (double)TotalSentCount) * 100.0;
+                    percentage = ((double)TotalUnsubscribedCount / TotalSentCount) * 100.0;
                 }
 
                 return percentage;
@@ -200,7 +200,7 @@ namespace Dortavel.Models.EmailCampaigns {
             get {
                 double percentage = 0.0;
                 if (TotalSentCount > 0) {
-                    percentage = ((double)TotalReportedSpamCount / (double)TotalSentCount) * 100.0;
+                    percentage = ((double)TotalReportedSpamCount / TotalSentCount) * 100.0;
                 }
 
                 return percentage;
