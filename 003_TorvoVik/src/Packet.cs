@@ -33,14 +33,10 @@ namespace TorvoVik
 
         public byte[] ObjectToByteArray()
         {
-            Packet obj = this;
-            if (obj == null)
-                return null;
-
             BinaryFormatter bf = new BinaryFormatter();
             using (MemoryStream ms = new MemoryStream())
             {
-                bf.Serialize(ms, obj);
+                bf.Serialize(ms, this);
                 return ms.ToArray();
             }
         }
@@ -61,8 +57,7 @@ namespace TorvoVik
             memStream.Seek(0, SeekOrigin.Begin);
 
             // Bytes produced by the list overload hold a List<Packet> and fail this cast.
-            var obj = (Packet)binForm.Deserialize(memStream);
-            return obj;
+            return (Packet)binForm.Deserialize(memStream);
         }
 
         #region convert byte[] and object
@@ -93,9 +88,7 @@ namespace TorvoVik
             memStream.Seek(0, SeekOrigin.Begin);
 
             // Expects bytes made by the list overload. A single serialized Packet fails this cast.
-            var objs = (List<Packet>)binForm.Deserialize(memStream);
-
-            return objs;
+            return (List<Packet>)binForm.Deserialize(memStream);
         }
 
         #endregion
@@ -119,14 +112,10 @@ namespace TorvoVik
 
         public byte[] ObjectToByteArray()
         {
-            PacketX obj = this;
-            if (obj == null)
-                return null;
-
             BinaryFormatter bf = new BinaryFormatter();
             using (MemoryStream ms = new MemoryStream())
             {
-                bf.Serialize(ms, obj);
+                bf.Serialize(ms, this);
                 return ms.ToArray();
             }
         }
@@ -145,14 +134,10 @@ namespace TorvoVik
         }
         public byte[] ObjectToByteArray()
         {
-            FeedManagerPacket obj = this;
-            if (obj == null)
-                return null;
-
             BinaryFormatter bf = new BinaryFormatter();
             using (MemoryStream ms = new MemoryStream())
             {
-                bf.Serialize(ms, obj);
+                bf.Serialize(ms, this);
                 return ms.ToArray();
             }
         }
@@ -167,8 +152,7 @@ namespace TorvoVik
             memStream.Write(arrBytes, 0, arrBytes.Length);
             memStream.Seek(0, SeekOrigin.Begin);
 
-            var obj = (FeedManagerPacket)binForm.Deserialize(memStream);
-            return obj;
+            return (FeedManagerPacket)binForm.Deserialize(memStream);
         }
     }
 
