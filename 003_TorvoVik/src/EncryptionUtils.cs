@@ -19,8 +19,8 @@ namespace TorvoVik
         /// <returns></returns>
         public static byte[] GetRandomBytes(int length, bool addByte)
         {
-            // 255 is the largest length that fits in that prefix byte.
-            if (addByte && length > 255)
+            // The length must fit in the prefix byte.
+            if (addByte && length > byte.MaxValue)
                 throw new ArgumentException("Length must be 1 byte <256");
 
             // With addByte the result is one byte longer and its first byte holds the requested
